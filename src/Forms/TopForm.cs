@@ -481,7 +481,7 @@ namespace Fenrobex.Crpki.Remote.Sign.Management.Forms
             EnvManager env = EnvManager.GetInstance();
             // Exact ordinal comparison, so the scheme string must match including case and the
             // trailing "://".
-            if("jp.go.crpki.remotesign-stg.app://" == env.RegistryEnv.CustomURL)
+            if(Constants.URL_SCHEME == env.RegistryEnv.CustomURL)
             {
                 return true;
             }

@@ -391,6 +391,16 @@ namespace Fenrobex.Crpki.Remote.Sign.Management.Properties {
         }
         
         /// <summary>
+        ///   「ブラウザでGビズIDにログインしてください。
+        ///ログインが完了するまでお待ちください。」 のようにローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string STR_UI_GBIZ_LOGIN_WAIT {
+            get {
+                return ResourceManager.GetString("STR_UI_GBIZ_LOGIN_WAIT", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   「gBizIDログアウト」 のようにローカライズされた文字列を検索します。
         /// </summary>
         internal static string STR_UI_GBIZ_LOGOUT {
