@@ -2,10 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
+using System.Security.Cryptography;
+using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using Newtonsoft.Json;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -34,6 +39,8 @@ namespace Fenrobex.Crpki.Remote.Sign.Management.Tests
                 {
                     return;
                 }
+                // 画面の基盤（X11接続）をテストのスレッドで先に初期化しておく
+                new Form().Dispose();
                 Assert.True((bool)Invoke(typeof(Program), "ReadRegistry"));
                 Assert.True((bool)Invoke(typeof(Program), "ReadSettingFile"));
                 Task.Run(() => Invoke(typeof(Program), "StartPipeServer", Constants.NAMED_PIPE_NAME_APP));
@@ -152,5 +159,61 @@ namespace Fenrobex.Crpki.Remote.Sign.Management.Tests
             stopped = true;
             watcher.Join();
         }
+    }
+
+    /// <summary>
+    /// IDトークン検証用のOpenIDプロバイダー（メタデータとJWKSを返し、任意のクレームのIDトークンに署名する）
+    /// </summary>
+    internal sealed class TestOpenIdProvider : IDisposable
+    {
+        private readonly HttpListener listener = new HttpListener();
+        private readonly RSA rsa = RSA.Create();
+
+        /// <summary>OpenIDメタデータのURL</summary>
+        public string MetaDataUrl { get; }
+
+        public TestOpenIdProvider()
+        {
+            var free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            var baseUrl = $"http://localhost:{((IPEndPoint)free.LocalEndpoint).Port}/";
+            free.Stop();
+            listener.Prefixes.Add(baseUrl);
+            listener.Start();
+            MetaDataUrl = baseUrl + "meta";
+
+            var key = rsa.ExportParameters(false);
+            var meta = JsonConvert.SerializeObject(new { jwks_uri = baseUrl + "jwks" });
+            var jwks = JsonConvert.SerializeObject(new { keys = new[] { new { kid = "k1", kty = "RSA", n = Base64Url(key.Modulus), e = Base64Url(key.Exponent) } } });
+            Task.Run(() =>
+            {
+                while (listener.IsListening)
+                {
+                    try
+                    {
+                        var context = listener.GetContext();
+                        var body = Encoding.UTF8.GetBytes(context.Request.Url.AbsolutePath == "/meta" ? meta : jwks);
+                        context.Response.OutputStream.Write(body, 0, body.Length);
+                        context.Response.Close();
+                    }
+                    catch (Exception)
+                    {
+                        return;
+                    }
+                }
+            });
+        }
+
+        /// <summary>クレームに署名したIDトークン（RS256）</summary>
+        public string Sign(object claims)
+        {
+            var signed = Base64Url(Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(new { alg = "RS256", kid = "k1" })))
+                + "." + Base64Url(Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(claims)));
+            return signed + "." + Base64Url(rsa.SignData(Encoding.ASCII.GetBytes(signed), HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1));
+        }
+
+        private static string Base64Url(byte[] data) => Convert.ToBase64String(data).TrimEnd('=').Replace('+', '-').Replace('/', '_');
+
+        public void Dispose() => listener.Close();
     }
 }
