@@ -27,6 +27,7 @@ namespace Fenrobex.Crpki.Remote.Sign.Management.Tests
         [Fact]
         public void Start_DecryptsRegistryAndReadsSettingFile()
         {
+            using var answerer = new DialogAnswerer();
             EnvManager.GetInstance().RegistryEnv = null;
             EnvManager.GetInstance().SettingFileEnv = null;
 

@@ -41,6 +41,7 @@ namespace Fenrobex.Crpki.Remote.Sign.Management.Tests
                 }
                 // 画面の基盤（X11接続）をテストのスレッドで先に初期化しておく
                 new Form().Dispose();
+                using var answerer = new DialogAnswerer();
                 Assert.True((bool)Invoke(typeof(Program), "ReadRegistry"));
                 Assert.True((bool)Invoke(typeof(Program), "ReadSettingFile"));
                 Task.Run(() => Invoke(typeof(Program), "StartPipeServer", Constants.NAMED_PIPE_NAME_APP));
