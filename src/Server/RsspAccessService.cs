@@ -64,7 +64,7 @@ namespace Fenrobex.Crpki.Remote.Sign.Management.Server
             }
             catch (Exception ex)
             {
-                logger.Error(string.Format(LogMessage.ERROR_CERT_LIST_GET_FAIL, string.Empty), ex);
+                logger.Error(string.Format(LogMessage.ERROR_EXCEPTION, ex));
                 throw new CrpkiManagementException(ex.Message, ErrorCode.RsspError, ex);
             }
         }
