@@ -312,14 +312,15 @@ namespace Fenrobex.Crpki.Remote.Sign.Management
                 var caption = Resources.STR_WARN_GBIZ_LOGIN;
                 MessageBox.Show(text: message, caption: caption, buttons: MessageBoxButtons.OK, icon: MessageBoxIcon.Warning);
                 logger.Error(Properties.LogMessage.ERROR_ACCESS_TOKEN_SAVE_FAIL);
+                return false;
             }
             logger.Info(Properties.LogMessage.INFO_ACCESS_TOKEN_SAVE_SUCCESS);
 
             // リフレッシュトークンをCredential登録
             var result = CrpkiRemoteSignCommonDllWrapper.TryRegisterCredential(Constants.TARGETNAME_REFRESH_TOKEN,
                 tokenInfoStr, Constants.CREDENTIAL_TYPE_TOKEN);
-            // Both targets receive the same full token JSON; only the target name differs. Only
-            // this second result decides the return value.
+            // Both targets receive the same full token JSON; only the target name differs. Either
+            // failure returns false.
             if (!result)
             {
                 // リフレッシュトークン保存失敗
@@ -327,6 +328,7 @@ namespace Fenrobex.Crpki.Remote.Sign.Management
                 var caption = Resources.STR_WARN_GBIZ_LOGIN;
                 MessageBox.Show(text: message, caption: caption, buttons: MessageBoxButtons.OK, icon: MessageBoxIcon.Warning);
                 logger.Error(Properties.LogMessage.ERROR_REFRESH_TOKEN_SAVE_FAIL);
+                return false;
             }
 
             logger.Info(Properties.LogMessage.INFO_REFRESH_TOKEN_SAVE_SUCCESS);

@@ -267,11 +267,13 @@ namespace Fenrobex.Crpki.Remote.Sign.Management
         /// <param name="arg">引数文字列</param>
         private static void SendArgsToExistingInstance(string arg)
         {
-            // ドライバ待ち受け先とのプロセス間通信を試みる
-            if (TrySend(Constants.NAMED_PIPE_NAME_DRIVER, arg))
+            // ドライバが始めた認証の応答（stateの文頭がドライバ）だけ、ドライバ待ち受け先とのプロセス間通信を試みる
+            var isDriverCallback = Uri.TryCreate(arg, UriKind.Absolute, out var uri)
+                && (HttpUtility.ParseQueryString(uri.Query)["state"]?.StartsWith($"{Constants.START_TYPE_DRIVER}-") ?? false);
+            if (isDriverCallback && TrySend(Constants.NAMED_PIPE_NAME_DRIVER, arg))
             {
-                // The driver pipe is tried first. Each attempt waits up to 2000 ms, so with no
-                // driver running a URL reaches the app pipe after about two seconds.
+                // Each attempt waits up to 2000 ms, so with no driver running a driver's URL
+                // reaches the app pipe after about two seconds.
                 return;
             }
 

@@ -186,6 +186,9 @@ namespace Fenrobex.Crpki.Remote.Sign.Management.Tests
                 return new StreamReader(pipe).ReadLine();
             });
 
+            // 管理ツールが始めたログインの応答は、ドライバが待っていても管理ツールへ送る
+            Tool.Invoke(typeof(Program), "Main", new object[] { new[] { Constants.URL_SCHEME + "callback?code=c&state=app-1" } });
+            Assert.False(received.Wait(1000));
             Tool.Invoke(typeof(Program), "Main", new object[] { new[] { url } });
 
             Assert.True(received.Wait(10000));

@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
+using System.Runtime.Serialization;
 using System.Windows.Forms;
 using Fenrobex.Crpki.Remote.Sign.Management.Environment;
 using Fenrobex.Crpki.Remote.Sign.Management.Exceptions;
@@ -143,6 +145,7 @@ namespace Fenrobex.Crpki.Remote.Sign.Management.Tests
             Assert.True(Available("3", "stub-gbiz-client"));
             Assert.False(Available("3", "other-client"));
             Assert.True(Available("2", "other-client"));
+            Assert.True((bool)Tool.Invoke(typeof(GbizIdAccessService), "IsServiceAvailableForAccountType", new UserInfo { AccountType = "1" }));
         }
 
         [Fact]
@@ -209,6 +212,24 @@ namespace Fenrobex.Crpki.Remote.Sign.Management.Tests
             Assert.True(CrpkiRemoteSignCommonDllWrapper.TryDeleteCredential("crpki_test"));
             Assert.False(CrpkiRemoteSignCommonDllWrapper.TryDeleteCredential("crpki_test"));
             Assert.False(CrpkiRemoteSignCommonDllWrapper.TryDeleteCertificate());
+        }
+
+        [Fact]
+        public void DriverSaveTokenInfo_FailsWhenAccessTokenIsNotSaved()
+        {
+            // 保存先にフォルダーがあるとアクセストークンのファイルを書けない
+            var blocked = Directory.CreateDirectory(Path.Combine(Tool.StoreDir, "credential_" + Constants.TARGETNAME_ACCESS_TOKEN));
+            try
+            {
+                using var answerer = new DialogAnswerer();
+                var context = FormatterServices.GetUninitializedObject(typeof(DriverAppContext));
+
+                Assert.False((bool)Tool.Invoke(context, "SaveTokenInfo", "{}"));
+            }
+            finally
+            {
+                blocked.Delete();
+            }
         }
 
         [Fact]

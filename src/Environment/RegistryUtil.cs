@@ -19,7 +19,7 @@ namespace Fenrobex.Crpki.Remote.Sign.Management.Environment
             // returns null and the next read throws NullReferenceException.
             var env = new RegistryEnv();
             // ローカルマシンのレジストリＫＥＹの取得 
-            RegistryKey regkey32 = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\CrpkiRemoteSignApp", false);
+            using RegistryKey regkey32 = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\CrpkiRemoteSignApp", false);
             // レジストリから値を取得する。
             env.InstallID = (byte[])regkey32.GetValue("InstallID");
             // A value missing from the key comes back as null; a value of another registry type

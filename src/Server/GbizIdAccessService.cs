@@ -242,7 +242,7 @@ namespace Fenrobex.Crpki.Remote.Sign.Management.Server
                     // 4.レスポンスボディの解析（失敗時） - gBizID接続仕様書
                     GbizIdErrorInfo gbizIdErrorInfo = JsonConvert.DeserializeObject<GbizIdErrorInfo>(jsonData);
                     logger.Error(string.Format(LogMessage.ERROR_GBIZ_GET_TOKEN_FAIL,
-                        response.StatusCode, gbizIdErrorInfo.Error, gbizIdErrorInfo.ErrorDescription));
+                        response.StatusCode, gbizIdErrorInfo?.Error, gbizIdErrorInfo?.ErrorDescription));
                     // Null instead of an exception lets GetToken report this case as GbizGetToken.
                     return null;
                 }
@@ -339,7 +339,7 @@ namespace Fenrobex.Crpki.Remote.Sign.Management.Server
                 {
                     GbizIdErrorInfo gbizIdErrorInfo = JsonConvert.DeserializeObject<GbizIdErrorInfo>(jsonData);
                     logger.Error(string.Format(LogMessage.ERROR_GBIZ_GET_USER_INFO_FAIL,
-                        response.StatusCode, gbizIdErrorInfo.Error, gbizIdErrorInfo.ErrorDescription));
+                        response.StatusCode, gbizIdErrorInfo?.Error, gbizIdErrorInfo?.ErrorDescription));
                     return null;
                 }
 
@@ -361,15 +361,12 @@ namespace Fenrobex.Crpki.Remote.Sign.Management.Server
         {
             EnvManager envManager = EnvManager.GetInstance();
             var accountType = userInfo.AccountType;
-            // Only the first mandate entry is read, even when the account type is not "3". An
-            // empty list throws and is reported as GbizAppError. Type "3" is allowed only when
-            // that client ID equals this application's.
-            var clientId = userInfo.MandateInfo[0].ClientId;
-
             // アカウントタイプが"3"の場合、クライアントIDを確認する必要がある
             // それ以外は無条件でアプリを使用可能とする
             // 詳しくはgBizID接続仕様書の一覧 1. 共通認証サービスアカウント種別およびアプリケーション利用可否参照
-            if (accountType == "3" && !clientId.Equals(envManager.RegistryEnv.GbizClientID))
+            // Only for type "3" is the first mandate entry read; it is allowed only when that
+            // client ID equals this application's.
+            if (accountType == "3" && !userInfo.MandateInfo[0].ClientId.Equals(envManager.RegistryEnv.GbizClientID))
             {
                 return false;
             }

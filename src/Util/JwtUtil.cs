@@ -92,7 +92,7 @@ namespace Fenrobex.Crpki.Remote.Sign.Management.Util
                 OpenIdMetaData openIdMetaData = GetOpenIdMetaData(openIdMetaDataUrl);
                 // Metadata and JWKS are fetched again on every validation, so a key rotated by the
                 // provider is found by the header's kid on the next call.
-                RSA rsaPublicKey = GetRsaPublicKeyFromJwks(openIdMetaData.JwksUri, jwtInfo.Header.KeyId);
+                using RSA rsaPublicKey = GetRsaPublicKeyFromJwks(openIdMetaData.JwksUri, jwtInfo.Header.KeyId);
                 // The signed input is the header and payload text exactly as received, joined with
                 // '.'. Re-serializing the decoded objects would change the bytes and make
                 // verification fail.
