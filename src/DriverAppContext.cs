@@ -127,7 +127,7 @@ namespace Fenrobex.Crpki.Remote.Sign.Management
                 }
 
                 // 認証処理に必要な情報を作成
-                state = Oauth2Util.CreateState(appName: "driver");
+                state = Oauth2Util.CreateState(appName: Constants.START_TYPE_DRIVER);
                 // state, nonce and codeVerifier are kept in fields because the callback comes in a
                 // later call and must use the same values.
                 nonce = Oauth2Util.CreateNonce();

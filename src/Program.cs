@@ -122,7 +122,7 @@ namespace Fenrobex.Crpki.Remote.Sign.Management
             // 起動モードの場合
             if (isDriverMode)
             {
-                logger.Info(string.Format(Properties.LogMessage.INFO_TOOL_START, "driver"));
+                logger.Info(string.Format(Properties.LogMessage.INFO_TOOL_START, Constants.START_TYPE_DRIVER));
 
                 // The pipe thread reads this field, so it must be assigned before a driver
                 // callback can arrive.
@@ -135,11 +135,11 @@ namespace Fenrobex.Crpki.Remote.Sign.Management
             }
 
             // 管理ツールとして起動する場合
-            logger.Info(string.Format(Properties.LogMessage.INFO_TOOL_START, "app"));
+            logger.Info(string.Format(Properties.LogMessage.INFO_TOOL_START, Constants.START_TYPE_APP));
 
             System.Windows.Forms.Application.Run(new TopForm());
 
-            logger.Info(string.Format(Properties.LogMessage.INFO_TOOL_END, "app"));
+            logger.Info(string.Format(Properties.LogMessage.INFO_TOOL_END, Constants.START_TYPE_APP));
         }
 
         /// <summary>
@@ -184,7 +184,7 @@ namespace Fenrobex.Crpki.Remote.Sign.Management
 
                 // The host of the custom-scheme URL selects the flow and matches
                 // REDIRECT_URL_GBIZ_LOGIN or REDIRECT_URL_GBIZ_LOGOUT.
-                if (uri.Host == "callback")
+                if (uri.Host == Constants.REDIRECT_URL_GBIZ_LOGIN)
                 {
                     // OAuth認証処理でやりとりしているstateフィールドの値の文頭を見て、
                     // その認証をどちらが始めている/始めていないのかを判定する。
@@ -239,7 +239,7 @@ namespace Fenrobex.Crpki.Remote.Sign.Management
                         throw new CrpkiManagementException("GbizId auth response data is invalid.");
                     }
                 }
-                else if (uri.Host == "callback-logout")
+                else if (uri.Host == Constants.REDIRECT_URL_GBIZ_LOGOUT)
                 {
                     // ログアウト処理の場合は管理ツール側でしか処理しない
                     if (System.Windows.Forms.Application.OpenForms.Count > 0)

@@ -212,7 +212,7 @@ namespace Fenrobex.Crpki.Remote.Sign.Management.Forms
                 return;
             }
 
-            if (!CrpkiRemoteSignCommonDllWrapper.TryDeleteCredential("crpki_keyid"))
+            if (!CrpkiRemoteSignCommonDllWrapper.TryDeleteCredential(Constants.TARGETNAME_KEYID))
             {
                 logger.Error(LogMessage.ERROR_CERT_DELETE_FAIL);
                 MessageBox.Show(
@@ -451,7 +451,7 @@ namespace Fenrobex.Crpki.Remote.Sign.Management.Forms
                 }
 
                 // OAuth2認可コード取得時に送るstateを作成
-                state = Oauth2Util.CreateState("app");
+                state = Oauth2Util.CreateState(Constants.START_TYPE_APP);
                 // State, nonce and verifier are regenerated on every login and overwrite the
                 // previous ones. A callback is always checked against the most recent attempt's
                 // values.
@@ -551,7 +551,7 @@ namespace Fenrobex.Crpki.Remote.Sign.Management.Forms
         private bool SaveTokenInfo(string tokenInfoStr)
         {
             // アクセストークン保存
-            bool ret = CrpkiRemoteSignCommonDllWrapper.TryRegisterCredential("crpki_accesstoken", tokenInfoStr, 2);
+            bool ret = CrpkiRemoteSignCommonDllWrapper.TryRegisterCredential(Constants.TARGETNAME_ACCESS_TOKEN, tokenInfoStr, Constants.CREDENTIAL_TYPE_TOKEN);
             // The full token response string (OriginalString) is stored under both the access and
             // the refresh token name. The access token is written first, so it remains stored if
             // the refresh token write fails.
@@ -564,7 +564,7 @@ namespace Fenrobex.Crpki.Remote.Sign.Management.Forms
             logger.Info(LogMessage.INFO_ACCESS_TOKEN_SAVE_SUCCESS);
 
             // リフレッシュトークン保存
-            ret = CrpkiRemoteSignCommonDllWrapper.TryRegisterCredential("crpki_refreshtoken", tokenInfoStr, 2);
+            ret = CrpkiRemoteSignCommonDllWrapper.TryRegisterCredential(Constants.TARGETNAME_REFRESH_TOKEN, tokenInfoStr, Constants.CREDENTIAL_TYPE_TOKEN);
             if(!ret)
             {
                 MessageBox.Show(Message.ERROR_TOKEN_SAVE, Resources.STR_WARN_GBIZ_LOGIN, MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -628,7 +628,7 @@ namespace Fenrobex.Crpki.Remote.Sign.Management.Forms
             }
 
             // 選択した証明書を登録
-            if (!CrpkiRemoteSignCommonDllWrapper.TryRegisterCredential("crpki_keyid", certInfo.CredentialID, provider))
+            if (!CrpkiRemoteSignCommonDllWrapper.TryRegisterCredential(Constants.TARGETNAME_KEYID, certInfo.CredentialID, provider))
             {
                 MessageBox.Show(Message.WARN_CERT_REG, Resources.STR_WARN_CERT_REG, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;
@@ -649,7 +649,7 @@ namespace Fenrobex.Crpki.Remote.Sign.Management.Forms
         private bool DeleteTokenInfo()
         {
             // アクセストークン削除
-            if (!CrpkiRemoteSignCommonDllWrapper.TryDeleteCredential("crpki_accesstoken"))
+            if (!CrpkiRemoteSignCommonDllWrapper.TryDeleteCredential(Constants.TARGETNAME_ACCESS_TOKEN))
             {
                 // Deletion mirrors SaveTokenInfo's order: access token, then refresh token. If the
                 // refresh token delete fails, the access token has already been removed.
@@ -660,7 +660,7 @@ namespace Fenrobex.Crpki.Remote.Sign.Management.Forms
             logger.Info(LogMessage.INFO_ACCESS_TOKEN_DELETE_SUCCESS);
 
             // リフレッシュトークン削除
-            if (!CrpkiRemoteSignCommonDllWrapper.TryDeleteCredential("crpki_refreshtoken"))
+            if (!CrpkiRemoteSignCommonDllWrapper.TryDeleteCredential(Constants.TARGETNAME_REFRESH_TOKEN))
             {
                 MessageBox.Show(Message.ERROR_TOKEN_DEL, Resources.STR_WARN_GBIZ_LOGOUT, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 logger.Error(LogMessage.ERROR_REFRESH_TOKEN_DELETE_FAIL);

@@ -429,16 +429,16 @@ namespace Fenrobex.Crpki.Remote.Sign.Management.Server
         {
             var registryEnv = EnvManager.GetInstance().RegistryEnv;
             // CustomURL is joined to "callback" as is, so it must supply any separating '/'.
-            var redirectUrlString = $"{registryEnv.CustomURL}" + "callback";
+            var redirectUrlString = registryEnv.CustomURL + Constants.REDIRECT_URL_GBIZ_LOGIN;
             if (isNeedUrlEncode)
             {
                 // The authorize URL needs the escaped form, while the token request takes the raw
                 // one. Both must denote the same URL.
-                return Uri.EscapeDataString(redirectUrlString.ToString());
+                return Uri.EscapeDataString(redirectUrlString);
             }
             else
             {
-                return redirectUrlString.ToString();
+                return redirectUrlString;
             }
         }
 

@@ -41,7 +41,7 @@ namespace Fenrobex.Crpki.Remote.Sign.Management.Util
             int minLength = 43;
             int maxLength = 128;
             // 文字配列
-            var chars = "abcdefghijklmnopqrstuvwxyzABCDEFGHIJKLMNOPQRSTUVWXYZ0123456789-._~";
+            var chars = Constants.CODE_VERIFIER_ALLOWED_CHARS;
 
             using (var random = RandomNumberGenerator.Create())
             {
