@@ -312,8 +312,8 @@ namespace Fenrobex.Crpki.Remote.Sign.Management
                 regEnv.GbizClientID = gbizClientId;
 
                 // カスタムURL復号化
-                var accessTokenKeyId = DecryptAES256(regEnv.CustomURL, key);
-                regEnv.CustomURL = accessTokenKeyId;
+                var customUrl = DecryptAES256(regEnv.CustomURL, key);
+                regEnv.CustomURL = customUrl;
 
                 // RSSPクライアントIDを復号化
                 var rsspClientId = DecryptAES256(regEnv.RsspClientID, key);

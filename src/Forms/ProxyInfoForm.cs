@@ -5,7 +5,7 @@ using log4net;
 using Fenrobex.Crpki.Remote.Sign.Management.Environment;
 using Fenrobex.Crpki.Remote.Sign.Management.Properties;
 using Fenrobex.Crpki.Remote.Sign.Management.Util;
-using ErrorMessage = Fenrobex.Crpki.Remote.Sign.Management.Properties.Message;
+using Message = Fenrobex.Crpki.Remote.Sign.Management.Properties.Message;
 
 namespace Fenrobex.Crpki.Remote.Sign.Management.Forms
 {
@@ -123,7 +123,7 @@ namespace Fenrobex.Crpki.Remote.Sign.Management.Forms
 
             // 確認メッセージ表示
             var result = MessageBox.Show(
-                ErrorMessage.INFO_PROXY_REG_CONF,
+                Message.INFO_PROXY_REG_CONF,
                 Properties.Resources.STR_PROXY_REG_CONF,
                 MessageBoxButtons.YesNo,
                 MessageBoxIcon.Asterisk
@@ -158,7 +158,7 @@ namespace Fenrobex.Crpki.Remote.Sign.Management.Forms
             if (!IsValidAddress())
             {
                 MessageBox.Show(
-                    ErrorMessage.WARN_PROXY_REG_ADDRESS,
+                    Message.WARN_PROXY_REG_ADDRESS,
                     Properties.Resources.STR_WARN_PROXY,
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Warning
@@ -170,7 +170,7 @@ namespace Fenrobex.Crpki.Remote.Sign.Management.Forms
             if (!IsValidPort())
             {
                 MessageBox.Show(
-                    ErrorMessage.WARN_PROXY_REG_PORT,
+                    Message.WARN_PROXY_REG_PORT,
                     Properties.Resources.STR_WARN_PROXY,
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Warning
@@ -250,7 +250,7 @@ namespace Fenrobex.Crpki.Remote.Sign.Management.Forms
 
                 // 登録完了メッセージ表示
                 MessageBox.Show(
-                    ErrorMessage.INFO_PROXY_REG_END,
+                    Message.INFO_PROXY_REG_END,
                     Properties.Resources.STR_PROXY_REG_END,
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Asterisk
@@ -264,7 +264,7 @@ namespace Fenrobex.Crpki.Remote.Sign.Management.Forms
                 logger.Error(LogMessage.ERROR_PROXY_SETTING_FAIL, ex);
 
                 MessageBox.Show(
-                    ErrorMessage.WARN_PROXY_SAVE,
+                    Message.WARN_PROXY_SAVE,
                     Properties.Resources.STR_WARN_PROXY,
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Warning

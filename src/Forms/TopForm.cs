@@ -316,8 +316,8 @@ namespace Fenrobex.Crpki.Remote.Sign.Management.Forms
                 }
 
                 // GビズIDユーザー情報取得
-                Model.UserInfo infoUser = GetUserInfo(tokenInfo.AccessToken);
-                if (infoUser == null)
+                Model.UserInfo userInfo = GetUserInfo(tokenInfo.AccessToken);
+                if (userInfo == null)
                 {
                     return;
                 }

@@ -90,14 +90,14 @@ namespace Fenrobex.Crpki.Remote.Sign.Management.Model
             string[] items = this.ExpirationDateTime.Split('～');
             // Both parts go through DateTime.Parse with the current culture, so an unparsable date
             // throws FormatException rather than counting as expired.
-            DateTime value1 = DateTime.Parse(items[0]);
-            DateTime value2 = DateTime.Parse(items[1]);
+            DateTime startDateTime = DateTime.Parse(items[0]);
+            DateTime endDateTime = DateTime.Parse(items[1]);
             DateTime now = DateTime.Now;
 
             // Expired means outside the validity window, so a certificate whose start is still in
             // the future also returns true; both bounds are inclusive, as only strict comparisons
             // fail.
-            if ((now < value1) || (now > value2))
+            if ((now < startDateTime) || (now > endDateTime))
             {
                 return true;
             }
