@@ -96,18 +96,17 @@ namespace Fenrobex.Crpki.Remote.Sign.Management.Util
                 // The signed input is the header and payload text exactly as received, joined with
                 // '.'. Re-serializing the decoded objects would change the bytes and make
                 // verification fail.
-                byte[] hashBase64Url = Encoding.UTF8.GetBytes($"{jwtInfo.HeaderBase64Url}.{jwtInfo.PayloadBase64Url}");
+                byte[] signingInput = Encoding.UTF8.GetBytes($"{jwtInfo.HeaderBase64Url}.{jwtInfo.PayloadBase64Url}");
                 byte[] signature = Base64Decode(jwtInfo.Signature);
                 // RS256 is assumed here: SHA-256 with PKCS#1 v1.5 padding.
-                if (!rsaPublicKey.VerifyData(hashBase64Url, signature, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1))
+                if (!rsaPublicKey.VerifyData(signingInput, signature, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1))
                 {
                     logger.Warn(LogMessage.WARN_TOKEN_VERIFY_ID_TOKEN_INVALID);
                     throw new CrpkiManagementException("JWT signature verification failed. The ID token may be tampered or invalid", ErrorCode.GbizTokenInvalidIdToken);
                 }
 
                 // トークン有効期限確認
-                DateTimeOffset quotedDateTimeNowOffset = DateTimeOffset.UtcNow;
-                long nowUnixTime = quotedDateTimeNowOffset.ToUnixTimeSeconds();
+                long nowUnixTime = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
                 // These UTC+9 strings feed only the log message. The comparison below uses Unix
                 // seconds.
                 string dateTimeStrNow = DateTimeOffset.FromUnixTimeSeconds(nowUnixTime).ToOffset(TimeSpan.FromHours(9)).ToString("yyyy/MM/dd HH:mm:ss");
@@ -207,8 +206,7 @@ namespace Fenrobex.Crpki.Remote.Sign.Management.Util
         {
             // JWT segments are unpadded base64url, which Convert.FromBase64String alone would
             // reject.
-            var base64 = Base64Decode(base64str);
-            var json = Encoding.UTF8.GetString(base64);
+            var json = Encoding.UTF8.GetString(Base64Decode(base64str));
 
             JsonSerializer jsonSerializer = new JsonSerializer();
             using (var stringReader = new StringReader(json))
